@@ -43,9 +43,11 @@ public class GameObject
 
     public T AddComponent<T>() where T : MonoBehaviour, new()
     {
-        components.Add(new T { gameObject = this });
-        return GetComponent<T>();
+        var component = new T { gameObject = this };
+        components.Add(component);
+        return component;
     }
+
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     public void SendMessage(string method) => components.ForEach(c => c.Call(method));
 }
