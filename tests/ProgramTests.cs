@@ -8,6 +8,7 @@ public class ProgramTests
     {
         Input.held = new();
         Screen.lockCursor = false;
+        Screen.showCursor = true;
         Console.SetIn(new StringReader(input));
         var output = new StringWriter();
         Console.SetOut(output);
